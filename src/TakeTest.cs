@@ -9,6 +9,7 @@ using System.Text;
 using System.Windows.Forms;
 using ZedGraph;
 using Font = System.Drawing.Font;
+using Label = System.Windows.Forms.Label;
 
 namespace ionReaderPro
 {
@@ -2207,6 +2208,21 @@ namespace ionReaderPro
             AnswerButtonMove();
         }
 
+        // Lays out the shown options under the question, A to D, one row each, so a hidden one
+        // leaves no gap.
+        private void AnswerButtonMove()
+        {
+            var top = QuestionLBL.Bottom + 3;
+            foreach (var answer in new[] {answer1RD, answer2RD, answer3RD, answer4RD})
+            {
+                if (answer.Visible)
+                {
+                    answer.Top = top;
+                    top = top + 22;
+                }
+            }
+        }
+
         private void nextQuestion_Click(object sender, EventArgs e)
         {
             // Moves on and redraws before the radio buttons are cleared. Clearing them then raises
@@ -2581,17 +2597,17 @@ namespace ionReaderPro
             var pane = zedGraphControl1.GraphPane;
 
             // set x axis
-            pane.XAxis.Step = 1;
+            pane.XAxis.Scale.MajorStep = 1;
             // X runs from 0 to 1, so the average bar sits at 0 and the user's bar at 1.
-            pane.XAxis.Min = 0;
-            pane.XAxis.Max = 1;
+            pane.XAxis.Scale.Min = 0;
+            pane.XAxis.Scale.Max = 1;
 
             // clear out graph
             pane.CurveList.Clear();
 
-            pane.Title = "Reading Chart";
-            pane.XAxis.Title = "Reading";
-            pane.YAxis.Title = "WPM";
+            pane.Title.Text = "Reading Chart";
+            pane.XAxis.Title.Text = "Reading";
+            pane.YAxis.Title.Text = "WPM";
 
             // get points for graph
             var myPointList = new PointPairList();
@@ -2611,10 +2627,10 @@ namespace ionReaderPro
             // fill
             var sColor = Color.White;
             var lColor2 = Color.LightGoldenrodYellow;
-            pane.AxisFill = new Fill(sColor, lColor2, 45.0f);
+            pane.Chart.Fill = new Fill(sColor, lColor2, 45.0f);
             lColor2 = Color.FromArgb(220, 220, 255);
             var gColor = Color.White;
-            pane.PaneFill = new Fill(gColor, lColor2, 45.0f);
+            pane.Fill = new Fill(gColor, lColor2, 45.0f);
             // Recomputes axis scales after the data changes; without it the bars can fall outside
             // the previous range.
             zedGraphControl1.AxisChange();
