@@ -2078,11 +2078,11 @@ namespace ionReaderPro
 
         private int CalcWPM(int numWords)
         {
-            // Integer arithmetic throughout, so whole seconds are truncated before dividing. For
-            // example, 300 words in 65000 ms gives 300/65 = 4, then 4*60 = 240 WPM. Stop only
+            // Integer arithmetic throughout, multiplying before dividing by the whole seconds. For
+            // example, 300 words in 65000 ms gives 300*60/65 = 276 WPM. Stop only
             // becomes enabled at 10000 ms, so the divisor is at least 10 when this runs from
             // Stop_Click.
-            return numWords/(millaSeconds/1000)*60;
+            return numWords*60/(millaSeconds/1000);
         }
 
         private void UpdateTimeLabel()
@@ -2225,14 +2225,14 @@ namespace ionReaderPro
 
         private void nextQuestion_Click(object sender, EventArgs e)
         {
-            // Moves on and redraws before the radio buttons are cleared. Clearing them then raises
-            // CheckedChanged for the new question.
-            CurrentQuestion = CurrentQuestion + 1;
-            LoadTestQuestions();
+            // Clears the radio buttons before moving on, so the CheckedChanged they raise still
+            // writes to the question just answered.
             answer1RD.Checked = false;
             answer2RD.Checked = false;
             answer3RD.Checked = false;
             answer4RD.Checked = false;
+            CurrentQuestion = CurrentQuestion + 1;
+            LoadTestQuestions();
             nextQuestion.Enabled = false;
             // Runs last so the button state reflects the cleared selection.
             EnableNext();
@@ -2411,13 +2411,14 @@ namespace ionReaderPro
                 else
                 {
                     // First result for this user: the Tests key is created and the result is
-                    // stored as Test1. This branch writes no TestName value.
+                    // stored as Test1.
                     subKey = rk.CreateSubKey("Software\\RaltaNor\\ionReaderPro\\Users\\" + UserLogged + "\\Tests");
                     rk = subKey.CreateSubKey("Test1");
                     rk.SetValue("InitialSpeed", gWPM);
                     rk.SetValue("EffectiveWPM", EffectiveWPM);
                     rk.SetValue("Comprehension", Percentage);
                     rk.SetValue("Level", endLevel);
+                    rk.SetValue("TestName", takeTestName);
                 }
             }
             catch (Exception)

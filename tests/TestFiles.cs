@@ -95,15 +95,30 @@ namespace ionReaderPro.Tests
             return caption;
         }
 
-        public static void Call(TakeTest form, string handler)
+        // Builds the window and opens the first test of the category, as Next does.
+        public static TakeTest OpenTest(string category)
         {
-            typeof(TakeTest).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(form, new object[] {null, null});
+            var form = Open();
+            Call(form, category.ToLower() + "LB_LinkClicked", null, null);
+            Get<ListView>(form, "listView1").Items[0].Selected = true;
+            Call(form, "next1_Click", null, null);
+            return form;
+        }
+
+        public static object Call(TakeTest form, string method, params object[] args)
+        {
+            return typeof(TakeTest).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(form, args);
         }
 
         public static T Get<T>(TakeTest form, string field)
         {
             return (T) typeof(TakeTest).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        public static void Set(TakeTest form, string field, object value)
+        {
+            typeof(TakeTest).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, value);
         }
     }
 }
