@@ -83,9 +83,9 @@ namespace ionReaderPro
             //Return short version of file path!
             if (fileLoaded)
             {
-                // Only a backslash counts as a separator, so a path without one yields an empty
+                // A backslash or a slash counts as a separator; a path without one yields an empty
                 // name.
-                int slash = this.filePath.LastIndexOf(@"\");
+                int slash = this.filePath.LastIndexOfAny(new[] { '\\', '/' });
                 if (slash > -1)
                 {
                     return this.filePath.Substring(slash + 1);
@@ -217,8 +217,8 @@ namespace ionReaderPro
                 string str4 = str3.Replace("\n\r", " ");
                 dcText = str4;
 
-                // Tabs are removed without a space, so "a\tb" becomes "ab".
-                string str5 = str4.Replace("\t", "");
+                // A tab becomes a space, so "a\tb" becomes "a b".
+                string str5 = str4.Replace("\t", " ");
                 dcText = str5;
 
                 // This must run after the newline replacements, because a CRLF has become two
