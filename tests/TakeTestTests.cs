@@ -7,7 +7,6 @@ using Microsoft.Win32;
 using ZedGraph;
 using Xunit;
 using static ionReaderPro.Tests.TestFiles;
-using Label = System.Windows.Forms.Label;
 
 namespace ionReaderPro.Tests
 {
