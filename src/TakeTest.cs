@@ -1754,12 +1754,15 @@ namespace ionReaderPro
                                 // The bar value is set to the index, so it reaches Maximum - 1 at
                                 // most.
                                 progress.progressBar1.Value = i;
-                                br.Close();
-                                fs.Close();
                             }
                         }
                         catch (Exception)
                         {
+                        }
+                        finally
+                        {
+                            br.Close();
+                            fs.Close();
                         }
                     }
 
@@ -1954,10 +1957,28 @@ namespace ionReaderPro
             takeTestName = Filename;
             Filename = Filename + ".irp";
             var totalPath = path + Filename;
-            BinaryReader br;
+            BinaryReader br = null;
 
             try
             {
+                // A new test starts unanswered, from its first question with Next Question, with
+                // the timer at zero, Start shown and the last reading's results hidden. Clearing
+                // the options first still writes to the last test.
+                answer1RD.Checked = false;
+                answer2RD.Checked = false;
+                answer3RD.Checked = false;
+                answer4RD.Checked = false;
+                CurrentQuestion = 0;
+                nextQuestion.Visible = true;
+                finish.Visible = false;
+                millaSeconds = 0;
+                Start.Visible = true;
+                ResultsLBL.Visible = false;
+                continueLBL.Visible = false;
+                label5.Visible = false;
+                improveLBL.Visible = false;
+                takeTestBtn.Enabled = false;
+                resultsLV.Items.Clear();
                 // This only warns; the FileStream below still throws for a missing file, and the
                 // catch then reports error 1011.
                 if (!File.Exists(totalPath))
@@ -2012,6 +2033,11 @@ namespace ionReaderPro
             {
                 MessageBox.Show("Error 1011: The test can not be loaded! It may be corrupted", "Error 1011");
             }
+            finally
+            {
+                if (br != null)
+                    br.Close();
+            }
         }
 
         private void Stop_Click(object sender, EventArgs e)
@@ -2044,6 +2070,7 @@ namespace ionReaderPro
             timer1.Enabled = false;
             Stop.Visible = false;
             Stop.Enabled = false;
+            back1.Enabled = true;
         }
 
         /// <summary>
@@ -2266,7 +2293,8 @@ namespace ionReaderPro
         {
             var NumQuestions = selectedQuestions.GetLength(0)/6;
             // On the last question, Results replaces Next Question and is enabled only once an
-            // option is checked. On earlier questions Next Question is shown and enabled.
+            // option is checked. On earlier questions Next Question is shown, and enabled the same
+            // way.
             if (CurrentQuestion + 1 == NumQuestions)
             {
                 if (answer4RD.Checked == false && answer3RD.Checked == false &&
@@ -2287,7 +2315,8 @@ namespace ionReaderPro
             }
             else
             {
-                nextQuestion.Enabled = true;
+                nextQuestion.Enabled = answer4RD.Checked || answer3RD.Checked ||
+                                       answer2RD.Checked || answer1RD.Checked;
                 nextQuestion.Visible = true;
                 finish.Visible = false;
             }

@@ -126,12 +126,12 @@ namespace ionReaderPro
             try
             {
                 filePath = path;
-                // The type comes from the last three characters, compared case-sensitively. Only
-                // lowercase txt, doc and rtf match, and a .docx path ends in "ocx" and is reported
-                // as an unknown type.
+                // The type comes from the last three characters, compared ignoring case. Only txt,
+                // doc and rtf match, and a .docx path ends in "ocx" and is reported as an unknown
+                // type.
                 String fileText = path.Substring(path.Length - 3);
 
-                if (String.Compare(fileText, "txt") == 0)
+                if (String.Compare(fileText, "txt", true) == 0)
                 {
                     fileIn = new FileStream(path, FileMode.Open);
                     sr = new StreamReader(fileIn);
@@ -145,7 +145,7 @@ namespace ionReaderPro
                     dcText = dtOut;
                     return true;
                 }
-                else if (String.Compare(fileText, "doc") == 0 || String.Compare(fileText, "rtf") == 0)
+                else if (String.Compare(fileText, "doc", true) == 0 || String.Compare(fileText, "rtf", true) == 0)
                 {
                     // When doc support is off, nothing is shown and the method falls through to
                     // return false.
@@ -278,7 +278,8 @@ namespace ionReaderPro
                         if (lets[second].Length <= this.CountLess)
                         {
                             //Small - Add to the End of the Last Item
-                            tempLets[indexOfLarge] = tempLets[indexOfLarge] + ' ' + lets[second];
+                            if (newCnt > 0)
+                                tempLets[indexOfLarge] = tempLets[indexOfLarge] + ' ' + lets[second];
                         }
                         else
                         {

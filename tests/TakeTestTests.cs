@@ -177,16 +177,26 @@ namespace ionReaderPro.Tests
             Assert.True(finish.Enabled);
         }
 
-        // Reads for 15 s, answers questions 1 to 3 with the given options and asks for the results.
         private static TakeTest TakeCountingTest(params string[] choices)
         {
-            var form = OpenTest("Science");
+            return TakeCountingTest(OpenTest("Science"), choices);
+        }
+
+        // Reads the opened test for 15 s, answers questions 1 to 3 with the given options, each
+        // time once Next Question or Results waits for it, and asks for the results.
+        private static TakeTest TakeCountingTest(TakeTest form, params string[] choices)
+        {
+            Assert.True(Get<Button>(form, "Start").Visible && !Get<Control>(form, "ResultsLBL").Visible);
             Call(form, "Start_Click", null, null);
-            Set(form, "millaSeconds", 15000);
+            for (var tick = 0; tick < 150; tick++)
+                Call(form, "timer1_Tick", null, null);
             Call(form, "Stop_Click", null, null);
+            Assert.True(Get<Button>(form, "back1").Enabled);
             Call(form, "takeTestBtn_Click", null, null);
             for (var i = 0; i < choices.Length; i++)
             {
+                var next = Get<Button>(form, i + 1 < choices.Length ? "nextQuestion" : "finish");
+                Assert.True(next.Visible && !next.Enabled);
                 Get<RadioButton>(form, choices[i]).Checked = true;
                 Call(form, i + 1 < choices.Length ? "nextQuestion_Click" : "finish_Click", null, null);
             }
@@ -250,6 +260,14 @@ namespace ionReaderPro.Tests
             form = TakeCountingTest("answer1RD", "answer1RD", "answer1RD");
             Call(form, "button1_Click", null, null);
             Assert.True(InFront(form, form.mainPanelCreateTest));
+
+            // A second test in the same window starts afresh.
+            Get<ListView>(form, "listView1").Items[0].Selected = true;
+            Call(form, "next1_Click", null, null);
+            TakeCountingTest(form, "answer1RD", "answer2RD", "answer2RD");
+            Assert.Equal(new[] {"1. A - Correct", "2. B - Correct", "3. B - Correct"},
+                Get<ListView>(form, "resultsLV").Items.Cast<ListViewItem>().Select(item => item.Text));
+            Assert.Equal("Effective Speed: 108", Text(form, "effectiveSpeed"));
 
             Call(form, "button14_Click", null, null);
             Assert.False(form.Visible);
