@@ -1872,7 +1872,7 @@ namespace ionReaderPro
                     }
 
                     itm.SubItems.Add(bodyText);
-                    itm.SubItems.Add(Convert.ToString(myTests[i, 1]));
+                    itm.SubItems.Add(myTests[i, 1]);
                     // The word column uses the same space-split count that Stop_Click later uses
                     // for WPM.
                     itm.SubItems.Add(Convert.ToString(GetWordCount(myTests[i, 3])));
@@ -1998,9 +1998,8 @@ namespace ionReaderPro
                 // Slots: 0 name, 1 category, 2 date, 3 question count, 4 level, 5 plain body
                 // string, 6 decrypted body. Start_Click shows slot 6 and Stop_Click counts its
                 // words.
-                var results = new string[7];
-                selectedTest = results;
-                results[0] = strName;
+                selectedTest = new string[7];
+                selectedTest[0] = strName;
                 selectedTest[1] = Type;
                 selectedTest[2] = Convert.ToString(objDate);
                 selectedTest[3] = Convert.ToString(Questions);
@@ -2010,14 +2009,13 @@ namespace ionReaderPro
                 // Six strings per question: the question, answers A to D, and the correct answer
                 // as "1" to "4". An empty C or D hides that option. For example, 5 questions means
                 // 30 strings.
-                var QuestionNum = Questions * 6;
-                selectedQuestions = new string[QuestionNum];
+                var QuestionStrings = Questions * 6;
+                selectedQuestions = new string[QuestionStrings];
 
-                for (var i = 0; i < QuestionNum; i++)
+                for (var i = 0; i < QuestionStrings; i++)
                 {
-                    var tempStr =
+                    selectedQuestions[i] =
                         Decrypt(br.ReadString(), "PASSPHRASE_PLACEHOLDER", "salt", "SHA1", 2, "IV_PLACEHOLDER16", 256);
-                    selectedQuestions[i] = tempStr;
                     // One answer slot per question, indexed by CurrentQuestion. It is reallocated
                     // on every loop pass but always has the same length.
                     AnswersArray = new string[Questions];
@@ -2049,13 +2047,8 @@ namespace ionReaderPro
             var WPM = CalcWPM(totalWords);
             // Kept for CalculateCorrect, which scales it by the comprehension fraction.
             gWPM = WPM;
-            var finalText = new[]
-            {
-                "You Read ", Convert.ToString(totalWords),
-                " Words at ", Convert.ToString(WPM), " WPM"
-            };
-
-            ResultsLBL.Text = string.Concat(finalText);
+            ResultsLBL.Text = "You Read " + Convert.ToString(totalWords) +
+                              " Words at " + Convert.ToString(WPM) + " WPM";
             UpdateTimeLabel();
             ResultsLBL.Visible = true;
             continueLBL.Visible = true;
@@ -2087,12 +2080,11 @@ namespace ionReaderPro
         {
             // Each tick adds 100 ms, which matches the default Windows Forms timer interval. The
             // timer's Interval is never set here, so changing it would skew every WPM figure.
-            var tmpTime = millaSeconds + 100;
-            millaSeconds = tmpTime;
+            millaSeconds = millaSeconds + 100;
 
             // Stop stays disabled for the first 10 seconds (100 ticks). This keeps the seconds
             // divisor in CalcWPM above zero.
-            if (tmpTime < 10000)
+            if (millaSeconds < 10000)
             {
                 Stop.Enabled = false;
             }
@@ -2120,13 +2112,9 @@ namespace ionReaderPro
             var totalminutes = totalsecs/60;
             totalsecs = totalsecs - totalminutes*60;
             var totalhours = totalminutes/60;
-            string[] stamp =
-            {
-                "Time: ", Convert.ToString(totalhours),
-                "::", Convert.ToString(totalminutes - totalhours*60),
-                "::", Convert.ToString(totalsecs)
-            };
-            timeLBL.Text = string.Concat(stamp);
+            timeLBL.Text = "Time: " + Convert.ToString(totalhours) +
+                           "::" + Convert.ToString(totalminutes - totalhours*60) +
+                           "::" + Convert.ToString(totalsecs);
             timeLBL.Visible = true;
             label2.Visible = true;
         }
@@ -2212,20 +2200,18 @@ namespace ionReaderPro
             QuestionLBL.Text = Convert.ToString(QuestionNum + 1) + ". " + selectedQuestions[Qn];
             answer1RD.Text = "A. " + selectedQuestions[Qn + 1];
             answer2RD.Text = "B. " + selectedQuestions[Qn + 2];
-            var number = Qn + 3;
             // An empty string marks a missing third option, which is then hidden instead of shown
             // blank.
-            if (string.Compare(selectedQuestions[number], "") != 0)
+            if (string.Compare(selectedQuestions[Qn + 3], "") != 0)
             {
-                answer3RD.Text = "C. " + selectedQuestions[number];
+                answer3RD.Text = "C. " + selectedQuestions[Qn + 3];
                 answer3RD.Visible = true;
             }
             else
                 answer3RD.Visible = false;
-            number = Qn + 4;
-            if (string.Compare(selectedQuestions[number], "") != 0)
+            if (string.Compare(selectedQuestions[Qn + 4], "") != 0)
             {
-                answer4RD.Text = "D. " + selectedQuestions[number];
+                answer4RD.Text = "D. " + selectedQuestions[Qn + 4];
                 answer4RD.Visible = true;
             }
             else
@@ -2334,7 +2320,6 @@ namespace ionReaderPro
         {
             int i;
             var NumCorrect = 0;
-            string[] resTemp;
 
             // calculate answersArray[]
             for (i = 0; i < AnswersArray.GetLength(0); i++)
@@ -2344,14 +2329,12 @@ namespace ionReaderPro
                 if (string.Compare(selectedQuestions[5 + i*6], AnswersArray[i]) == 0)
                 {
                     NumCorrect = NumCorrect + 1;
-                    var j = i + 1;
-                    resultsLV.Items.Add(Convert.ToString(j) + ". " + ConvertNumbers(AnswersArray[i]) +
+                    resultsLV.Items.Add(Convert.ToString(i + 1) + ". " + ConvertNumbers(AnswersArray[i]) +
                                         " - Correct");
                 }
                 else
                 {
-                    var j = i + 1;
-                    var lvI = resultsLV.Items.Add(Convert.ToString(j) + ". " +
+                    var lvI = resultsLV.Items.Add(Convert.ToString(i + 1) + ". " +
                                                   ConvertNumbers(AnswersArray[i]) +
                                                   " - Incorrect");
                     lvI.ForeColor = Color.DarkRed;
@@ -2363,16 +2346,11 @@ namespace ionReaderPro
             var decPercent = NumCorrect/(double) AnswersArray.GetLength(0);
             var intPercent = (int) (decPercent*100);
             var EffectiveWPM = (int) (gWPM*decPercent);
-            resTemp = new[]
-            {
-                "You got ",
-                Convert.ToString(NumCorrect), " out of ",
-                Convert.ToString(AnswersArray.GetLength(0)), " correct for ", Convert.ToString(intPercent),
-                " percent score.  This gives you an effective reading rate of ", Convert.ToString(EffectiveWPM),
-                " WPM."
-            };
-
-            resultsLabel.Text = string.Concat(resTemp);
+            resultsLabel.Text = "You got " +
+                Convert.ToString(NumCorrect) + " out of " +
+                Convert.ToString(AnswersArray.GetLength(0)) + " correct for " + Convert.ToString(intPercent) +
+                " percent score.  This gives you an effective reading rate of " + Convert.ToString(EffectiveWPM) +
+                " WPM.";
             // The final rating is based on effective WPM, not raw speed.
             var endLevel = ComputeLevel(EffectiveWPM);
 
@@ -2513,8 +2491,7 @@ namespace ionReaderPro
                         Left = screen.Bounds.Left;
 
                     var fColor = Color.FromArgb(Convert.ToInt32(subKey.GetValue("FontColor", Color.Black)));
-                    Color backColor;
-                    backColor = Color.FromArgb(Convert.ToInt32(subKey.GetValue("BackColor", Color.Black)));
+                    var backColor = Color.FromArgb(Convert.ToInt32(subKey.GetValue("BackColor", Color.Black)));
                     richTextBox1.ForeColor = fColor;
                     richTextBox1.BackColor = backColor;
 
@@ -2522,22 +2499,20 @@ namespace ionReaderPro
                     // The size is stored as a whole number, since SaveExitSavings truncates it
                     // with an int cast.
                     fontSize = Convert.ToInt32(subKey.GetValue("FontSize", 7));
-                    bool fontBold;
-                    bool fontItalics;
-                    fontBold = Convert.ToBoolean(subKey.GetValue("FontBold"));
-                    fontItalics = Convert.ToBoolean(subKey.GetValue("FontItalics"));
+                    var fontBold = Convert.ToBoolean(subKey.GetValue("FontBold"));
+                    var fontItalics = Convert.ToBoolean(subKey.GetValue("FontItalics"));
 
                     // Picks one of four styles from the stored bold and italic flags.
                     if (fontBold == false)
                         if (fontItalics == false)
-                            richTextBox1.Font = new Font(fontName, (float)Convert.ToDouble(fontSize));
+                            richTextBox1.Font = new Font(fontName, fontSize);
                         else
-                            richTextBox1.Font = new Font(fontName, (float)Convert.ToDouble(fontSize), FontStyle.Italic);
+                            richTextBox1.Font = new Font(fontName, fontSize, FontStyle.Italic);
                     else
                         if (fontItalics == false)
-                            richTextBox1.Font = new Font(fontName, (float)Convert.ToDouble(fontSize), FontStyle.Bold);
+                            richTextBox1.Font = new Font(fontName, fontSize, FontStyle.Bold);
                         else
-                            richTextBox1.Font = new Font(fontName, (float)Convert.ToDouble(fontSize),
+                            richTextBox1.Font = new Font(fontName, fontSize,
                                 FontStyle.Bold | FontStyle.Italic);
                 }
             }
@@ -2575,10 +2550,8 @@ namespace ionReaderPro
                     subKey.SetValue("FontSize", (int) richTextBox1.Font.Size);
                     subKey.SetValue("FontBold", richTextBox1.Font.Bold);
                     subKey.SetValue("FontItalics", richTextBox1.Font.Italic);
-                    var fc = richTextBox1.ForeColor;
-                    subKey.SetValue("FontColor", fc.ToArgb());
-                    var bc = richTextBox1.BackColor;
-                    subKey.SetValue("BackColor", bc.ToArgb());
+                    subKey.SetValue("FontColor", richTextBox1.ForeColor.ToArgb());
+                    subKey.SetValue("BackColor", richTextBox1.BackColor.ToArgb());
 
                     subKey.SetValue("LocationTop", Top);
                     subKey.SetValue("LocationLeft", Left);
@@ -2640,27 +2613,21 @@ namespace ionReaderPro
             pane.YAxis.Title.Text = "WPM";
 
             // get points for graph
-            var myPointList = new PointPairList();
             var yourPointList = new PointPairList();
+            var averagePointList = new PointPairList();
 
             // set values
-            myPointList.Add(1, EWPM);
+            yourPointList.Add(1, EWPM);
             // Fixed comparison value of 240 WPM for the average bar.
-            yourPointList.Add(0, 240);
+            averagePointList.Add(0, 240);
 
             // set bar values
-            Color lColor = Color.Blue;
-            pane.AddBar("Your WPM", myPointList, lColor);
-            lColor = Color.Green;
-            pane.AddBar("Average WPM", yourPointList, lColor);
+            pane.AddBar("Your WPM", yourPointList, Color.Blue);
+            pane.AddBar("Average WPM", averagePointList, Color.Green);
 
             // fill
-            var sColor = Color.White;
-            var lColor2 = Color.LightGoldenrodYellow;
-            pane.Chart.Fill = new Fill(sColor, lColor2, 45.0f);
-            lColor2 = Color.FromArgb(220, 220, 255);
-            var gColor = Color.White;
-            pane.Fill = new Fill(gColor, lColor2, 45.0f);
+            pane.Chart.Fill = new Fill(Color.White, Color.LightGoldenrodYellow, 45.0f);
+            pane.Fill = new Fill(Color.White, Color.FromArgb(220, 220, 255), 45.0f);
             // Recomputes axis scales after the data changes; without it the bars can fall outside
             // the previous range.
             zedGraphControl1.AxisChange();
