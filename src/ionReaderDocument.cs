@@ -5,7 +5,6 @@ namespace ionReaderPro
     using System.Reflection;
     using System.Text.RegularExpressions;
     using System.Windows.Forms;
-    using System.Runtime.InteropServices;
 
     /// <summary>
     /// Holds one document's text. Call initilizeDoc, or LoadFile then FormatString, before
@@ -34,9 +33,8 @@ namespace ionReaderPro
             //Call initilizeDoc after this statment or use Load File and Format String
 
             this.fileLoaded = false;
-            string a = "";
-            this.dcText = a;
-            this.filePath = a;
+            this.dcText = "";
+            this.filePath = "";
             this.Count = 0;
             this.DontCount = false;
             this.CountLess = 0;
@@ -154,12 +152,12 @@ namespace ionReaderPro
                         // Missing.Value makes Word use its default for every optional parameter.
                         // The third argument opens the file read-only.
                         objMissing = System.Reflection.Missing.Value;
-                        readOnly = (object)true;
+                        readOnly = true;
                         msWord = new Microsoft.Office.Interop.Word.ApplicationClass();
                         wordDoc = new Microsoft.Office.Interop.Word.DocumentClass();
                         // COM ref parameters need an assignable object variable, so the path is
                         // boxed into one.
-                        object fileLoad = (object)path; //Not sure why this stupid crap is needed, but it is!!!
+                        object fileLoad = path; //Not sure why this stupid crap is needed, but it is!!!
                         wordDoc = msWord.Documents.Open(ref fileLoad, ref objMissing, ref readOnly, ref objMissing, ref objMissing, ref objMissing, ref objMissing,
                         ref objMissing, ref objMissing, ref objMissing, ref objMissing, ref objMissing, ref objMissing, ref objMissing, ref objMissing, ref objMissing);
 
@@ -205,28 +203,22 @@ namespace ionReaderPro
             //And to make splitter command work more reliably
             try
             {
-                string str = dcText.Replace("\n", " ");
-                dcText = str;
+                dcText = dcText.Replace("\n", " ");
 
-                string str2 = str.Replace("\r", " ");
-                dcText = str2;
+                dcText = dcText.Replace("\r", " ");
 
-                string str3 = str2.Replace("\r\n", " ");
-                dcText = str3;
+                dcText = dcText.Replace("\r\n", " ");
 
-                string str4 = str3.Replace("\n\r", " ");
-                dcText = str4;
+                dcText = dcText.Replace("\n\r", " ");
 
                 // A tab becomes a space, so "a\tb" becomes "a b".
-                string str5 = str4.Replace("\t", " ");
-                dcText = str5;
+                dcText = dcText.Replace("\t", " ");
 
                 // This must run after the newline replacements, because a CRLF has become two
                 // spaces and is collapsed here. Leading and trailing spaces remain and split into
                 // empty tokens.
-                string str6 = Regex.Replace(str5, " +", " ");
-                dcText = str6;
-                dcText = Regex.Replace(str6, "\t", " ");
+                dcText = Regex.Replace(dcText, " +", " ");
+                dcText = Regex.Replace(dcText, "\t", " ");
                 Application.DoEvents();
 
                 this.fileLoaded = true;
@@ -249,7 +241,7 @@ namespace ionReaderPro
             {
 
                 char[] delimiterChars = { ' ' };
-                int counter2 = 0;
+                int largeCount = 0;
 
                 lets = this.dcText.Split(delimiterChars);
 
@@ -257,34 +249,31 @@ namespace ionReaderPro
                 if (this.DontCount)
                 {
                     //Loop though the list once and firgure out how big it should be
-                    int first;
                     // Counts the tokens that will stand alone, which fixes the result length.
-                    for (first = 0; first < lets.GetLength(0); first++)
+                    for (int i = 0; i < lets.GetLength(0); i++)
                     {
-                        if (lets[first].Length > this.CountLess)
+                        if (lets[i].Length > this.CountLess)
                         {
-                            counter2++;
+                            largeCount++;
                         }
                     }
 
-                    string[] tempLets = new string[counter2];
+                    string[] tempLets = new string[largeCount];
                     int indexOfLarge = 0; //Stores indexOfLarge item in array, and it is used for next small part
                     int newCnt = 0;
                     //Fill the new list with only items that should be counted and merge small parts with large parts
-                    int second;
-
-                    for (second = 0; second < lets.GetLength(0); second++)
+                    for (int i = 0; i < lets.GetLength(0); i++)
                     {
-                        if (lets[second].Length <= this.CountLess)
+                        if (lets[i].Length <= this.CountLess)
                         {
                             //Small - Add to the End of the Last Item
                             if (newCnt > 0)
-                                tempLets[indexOfLarge] = tempLets[indexOfLarge] + ' ' + lets[second];
+                                tempLets[indexOfLarge] = tempLets[indexOfLarge] + ' ' + lets[i];
                         }
                         else
                         {
                             //Large - Add as full item to array
-                            tempLets[newCnt] = lets[second];
+                            tempLets[newCnt] = lets[i];
                             indexOfLarge = newCnt;
                             newCnt++;
                         }
@@ -304,7 +293,7 @@ namespace ionReaderPro
             return lets;            
         }
 
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool flag)
+        protected virtual void Dispose(bool disposing)
         {
         }
 
