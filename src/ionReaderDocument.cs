@@ -218,7 +218,6 @@ namespace ionReaderPro
                 // spaces and is collapsed here. Leading and trailing spaces remain and split into
                 // empty tokens.
                 dcText = Regex.Replace(dcText, " +", " ");
-                dcText = Regex.Replace(dcText, "\t", " ");
                 Application.DoEvents();
 
                 this.fileLoaded = true;
